@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GravityCenter : MonoBehaviour
+{
+    public float mass;
+}
