@@ -1,7 +1,7 @@
 // Plays the engine's part: lays out a scene and plays it.
 using UnityEngine;
 
-Console.WriteLine(Program.PlayScene(50).transform.position);
+Console.WriteLine(PlayScene(50).transform.position);
 
 partial class Program
 {

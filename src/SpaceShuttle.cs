@@ -37,9 +37,9 @@ public class SpaceShuttle : MonoBehaviour
             // If the shuttle sits exactly on a center the difference is zero and Normalize returns
             // zero, so that center adds no force.
             Vector3 forceDirection = Vector3.Normalize(grc.transform.position - transform.position);
-            // Impulse mode applies mass units of momentum every physics step, so the pull does not
+            // Force mode applies mass units of force, so the pull does not
             // scale with the fixed timestep or with distance; only direction changes.
-            rigBody.AddForce(forceDirection * grc.mass, ForceMode.Impulse);
+            rigBody.AddForce(forceDirection * grc.mass, ForceMode.Force);
         }
     }
 

@@ -3,7 +3,7 @@ using static System.Reflection.BindingFlags;
 
 namespace UnityEngine;
 
-public enum ForceMode { Impulse }
+public enum ForceMode { Force, Impulse }
 
 public record struct Vector3(float x, float y, float z)
 {
@@ -30,7 +30,7 @@ public class Rigidbody : MonoBehaviour
     public Vector3 velocity;
 
     // Unity's default mass of 1 and fixed step of 0.02 s.
-    public void AddForce(Vector3 force, ForceMode mode) => velocity += force;
+    public void AddForce(Vector3 force, ForceMode mode) => velocity += force * (mode == 0 ? 0.02f : 1);
     void Move() => transform.position += velocity * 0.02f;
 }
 

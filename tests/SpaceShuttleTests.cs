@@ -8,7 +8,7 @@ public class SpaceShuttleTests
     public void Flies()
     {
         GameObject shuttle = Program.PlayScene(1);
-        Assert.Equal(new Vector3(0, -1, 10), shuttle.GetComponent<Rigidbody>().velocity);
-        Assert.Equal(new Vector3(0, 20 - 0.02f, 10 * 0.02f), shuttle.transform.position);
+        Assert.Equal(new Vector3(0, -0.02f, 10), shuttle.GetComponent<Rigidbody>().velocity);
+        Assert.Equal(new Vector3(0, 20 - 0.0004f, 10 * 0.02f), shuttle.transform.position);
     }
 }
