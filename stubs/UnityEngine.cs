@@ -30,7 +30,7 @@ public class Rigidbody : MonoBehaviour
     public Vector3 velocity;
 
     // Unity's default mass of 1 and fixed step of 0.02 s.
-    public void AddForce(Vector3 force, ForceMode mode) => velocity += force * (mode == 0 ? 0.02f : 1);
+    public void AddForce(Vector3 force, ForceMode mode) => velocity += force * (mode == ForceMode.Force ? 0.02f : 1);
     void Move() => transform.position += velocity * 0.02f;
 }
 
@@ -62,5 +62,5 @@ public class GameObject
         }
     }
 
-    static void Call(string method) => all.SelectMany(o => o.components).ToList().ForEach(component => component.GetType().GetMethod(method, Instance | Public | NonPublic)?.Invoke(component, null));
+    static void Call(string method) => all.SelectMany(o => o.components).ToList().ForEach(component => component.GetType().GetMethod(method, Instance | NonPublic)?.Invoke(component, null));
 }
